@@ -1,4 +1,4 @@
-// The example: the engine's part, a second of frames after each typed line.
+// The example: the engine's part, 60 frames after each typed line.
 using System;
 using UnityEngine;
 using UnityEngine.SceneManagement;

@@ -59,7 +59,7 @@ public class CarScript : MonoBehaviour {
 		// each frame until the reload.
 		if (!dead) 
 		{
-			speed += acel;
+			speed += acel * Time.timeScale;
 			if (speed > maxSpeed)
 			{
 				speed = maxSpeed;
