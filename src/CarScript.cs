@@ -52,7 +52,7 @@ public class CarScript : MonoBehaviour {
 		text.text = "Pontos: " + points;
 		text2.text = "Recorde: " + highscore;
 
-		Screen.sleepTimeout = (int) SleepTimeout.NeverSleep;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 
 
 		// While dead, the block below runs every frame, so Invoke("GameOver", 1) is queued again

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: what src/ calls and Program.cs needs to run it.
+// Stand-in for the Unity engine, for src/ and Program.cs.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -62,7 +62,7 @@ namespace UnityEngine
 	class Collision2D { public GameObject gameObject; }
 	class Camera : MonoBehaviour { public static Camera main; }
 	class HideInInspector : Attribute { }
-	enum SleepTimeout { NeverSleep = -1 }
+	static class SleepTimeout { public const int NeverSleep = -1; }
 	static class Time { public static float timeScale = 1, deltaTime, time; }
 	static class Input { public static Vector3 acceleration = new (0, 0, 0); }
 	static class Screen { public static int sleepTimeout; }
